@@ -14,12 +14,12 @@ namespace Repository {
                     // Proxy creation is off so the returned entities are plain objects that stay
                     // usable after the context is disposed.
                     dbContext.Configuration.ProxyCreationEnabled = false;
-                    // The inner join keeps only questions with at least one answer, and a question
-                    // appears once per answer, so one with three answers is listed three times.
+                    // The inner join keeps only questions with at least one answer, and Distinct
+                    // lists each of them once, however many answers it has.
                     var results = (dbContext.Exam_Question.Join(dbContext.Exam_Answer,
                         questions => questions.Exam_Question_Id,
                         answers => answers.Exam_Answer_From_Question,
-                        (questions, answers) => questions)).ToList();
+                        (questions, answers) => questions)).Distinct().ToList();
                     return results != null ? results : null;
                 }
             } catch {

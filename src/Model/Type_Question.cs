@@ -1,0 +1,5 @@
+namespace Model {
+    public class Type_Question {
+        public int Type_Question_Id { get; set; }
+    }
+}
