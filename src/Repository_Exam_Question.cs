@@ -14,12 +14,11 @@ namespace Repository {
                     // Proxy creation is off so the returned entities are plain objects that stay
                     // usable after the context is disposed.
                     dbContext.Configuration.ProxyCreationEnabled = false;
-                    // The inner join keeps only questions with at least one answer, and Distinct
-                    // lists each of them once, however many answers it has.
-                    var results = (dbContext.Exam_Question.Join(dbContext.Exam_Answer,
+                    // The group join lists each question once, with or without answers.
+                    var results = (dbContext.Exam_Question.GroupJoin(dbContext.Exam_Answer,
                         questions => questions.Exam_Question_Id,
                         answers => answers.Exam_Answer_From_Question,
-                        (questions, answers) => questions)).Distinct().ToList();
+                        (questions, answers) => questions)).ToList();
                     return results != null ? results : null;
                 }
             } catch {
@@ -30,9 +29,9 @@ namespace Repository {
             try {
                 using (var dbContext = new Aptitude_TestEntities()) {
                     dbContext.Configuration.ProxyCreationEnabled = false;
-                    // A question with no answer row is not found here; question is then null and
-                    // the assignments below throw, which the catch turns into 0.
-                    var question = dbContext.Exam_Question.Join(dbContext.Exam_Answer,
+                    // The group join finds the question with or without answers; for an unknown id
+                    // question is null and the assignments below throw, which the catch turns into 0.
+                    var question = dbContext.Exam_Question.GroupJoin(dbContext.Exam_Answer,
                         questions => questions.Exam_Question_Id,
                         answers => answers.Exam_Answer_From_Question,
                         (questions, answers) => new { questions, answers }).Where(q => q.questions.Exam_Question_Id == questionNeedChange.Exam_Question_Id).Select(q => q.questions).FirstOrDefault();

@@ -15,17 +15,17 @@ namespace Repository.Tests {
         }
 
         [X64Fact]
-        public void getAllQuestions_lists_each_answered_question_once() {
+        public void getAllQuestions_lists_each_question_once() {
             add("first", 3);
             add("second", 1);
             add("unanswered", 0);
 
-            Assert.Equal(new[] { "first", "second" }, Repository_Exam_Question.getAllQuestions().Select(q => q.Exam_Question_Content).OrderBy(c => c));
+            Assert.Equal(new[] { "first", "second", "unanswered" }, Repository_Exam_Question.getAllQuestions().Select(q => q.Exam_Question_Content).OrderBy(c => c));
         }
 
         [X64Fact]
-        public void updateQuestion_copies_the_four_fields() {
-            var id = add("old", 1).Exam_Question_Id;
+        public void updateQuestion_copies_the_four_fields_also_with_no_answer() {
+            var id = add("old", 0).Exam_Question_Id;
 
             Assert.Equal(1, Repository_Exam_Question.updateQuestion(new Exam_Question { Exam_Question_Id = id, Exam_Question_Content = "new", Exam_Question_Image = "new.png", Exam_Question_Round = 3, Exam_Question_Type = 4 }));
             var q = db.Exam_Question.AsNoTracking().Single();
@@ -33,10 +33,10 @@ namespace Repository.Tests {
         }
 
         [X64Fact]
-        public void updateQuestion_of_a_question_with_no_answer_gives_0_and_changes_nothing() {
+        public void updateQuestion_of_an_unknown_id_gives_0_and_changes_nothing() {
             var id = add("old", 0).Exam_Question_Id;
 
-            Assert.Equal(0, Repository_Exam_Question.updateQuestion(new Exam_Question { Exam_Question_Id = id, Exam_Question_Content = "new" }));
+            Assert.Equal(0, Repository_Exam_Question.updateQuestion(new Exam_Question { Exam_Question_Id = id + 1, Exam_Question_Content = "new" }));
             Assert.Equal("old", db.Exam_Question.AsNoTracking().Single().Exam_Question_Content);
         }
 
